@@ -49,6 +49,42 @@ namespace Fenlevia.Scheme.Sdk {
             }
         }
         
+        internal static string Name {
+            get {
+                return ResourceManager.GetString("Name", resourceCulture);
+            }
+        }
+        
+        internal static string SampleRate {
+            get {
+                return ResourceManager.GetString("SampleRate", resourceCulture);
+            }
+        }
+        
+        internal static string Minimum {
+            get {
+                return ResourceManager.GetString("Minimum", resourceCulture);
+            }
+        }
+        
+        internal static string Maximum {
+            get {
+                return ResourceManager.GetString("Maximum", resourceCulture);
+            }
+        }
+        
+        internal static string AddSig {
+            get {
+                return ResourceManager.GetString("AddSig", resourceCulture);
+            }
+        }
+        
+        internal static string ChangeSig {
+            get {
+                return ResourceManager.GetString("ChangeSig", resourceCulture);
+            }
+        }
+        
         internal static string AddInputPortMenu {
             get {
                 return ResourceManager.GetString("AddInputPortMenu", resourceCulture);
