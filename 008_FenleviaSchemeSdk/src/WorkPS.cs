@@ -173,6 +173,16 @@ namespace Fenlevia.Scheme.Sdk
         {
         }
 
+        /// <summary>
+        /// A new station of the same kind, as the program places it from the palette.
+        /// </summary>
+        public WorkPS NewInstance()
+        {
+            WorkPS station = (WorkPS)Activator.CreateInstance(GetType());
+            station.RuntimeEngine = RuntimeEngine;
+            return station;
+        }
+
         public void DocumentChanged()
         {
             OnDocumentChanged();
