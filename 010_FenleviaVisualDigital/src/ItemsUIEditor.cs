@@ -45,9 +45,10 @@ namespace Fenlevia.Visual.Digital
 				if (result != DialogResult.OK)
 					newitems = items;
 			}
-			descriptor = (ICustomTypeDescriptor)(context.Instance);
+			// Mono's PropertyGrid hands over the descriptor's property owner, the control itself.
+			descriptor = context.Instance as ICustomTypeDescriptor;
 			// The owner must be a Control, or this cast throws.
-			con = (Control)descriptor.GetPropertyOwner(null);
+			con = (Control)(descriptor != null ? descriptor.GetPropertyOwner(null) : context.Instance);
 			if (con is RadioButton)
 			{
 				RadioButton rb = (RadioButton)con;
