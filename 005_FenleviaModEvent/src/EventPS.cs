@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using Fenlevia.Visual.Diagram;
 using System.Xml;
 using Fenlevia.Utils;
 using Fenlevia.Scheme.Sdk;
