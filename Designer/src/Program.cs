@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+using Fenlevia.Scheme.Sdk;
+
+namespace Fenlevia.Designer
+{
+    public static class Program
+    {
+        /// <summary>
+        /// The modules whose stations fill the palette; a module part joins with one line here.
+        /// </summary>
+        public static Module[] Modules()
+        {
+            return new Module[]
+            {
+                new Fenlevia.Mod.Event.EventModule(),
+            };
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm(Modules()));
+        }
+    }
+}
