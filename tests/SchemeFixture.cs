@@ -3,6 +3,10 @@ using System.Linq;
 using System.Xml;
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
+using Xunit;
+
+// Windows Forms under Mono takes one thread at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Fenlevia.Tests
 {

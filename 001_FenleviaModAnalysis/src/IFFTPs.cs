@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using Fenlevia.Scheme.Sdk;
-using Fenlevia.Visual.Diagram;
 using Fenlevia.Utils;
 
 namespace Fenlevia.Mod.Analysis

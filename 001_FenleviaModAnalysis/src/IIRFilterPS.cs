@@ -5,7 +5,6 @@ using System.Drawing;
 
 using System.Xml;
 
-using Fenlevia.Visual.Diagram;
 
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;

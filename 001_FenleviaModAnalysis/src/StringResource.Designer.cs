@@ -102,6 +102,33 @@ namespace Fenlevia.Mod.Analysis {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Order.
+        /// </summary>
+        internal static string FilterOrder {
+            get {
+                return ResourceManager.GetString("FilterOrder", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lower frequency.
+        /// </summary>
+        internal static string LowerFrequency {
+            get {
+                return ResourceManager.GetString("LowerFrequency", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Upper frequency.
+        /// </summary>
+        internal static string UpperFrequency {
+            get {
+                return ResourceManager.GetString("UpperFrequency", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Frequency.
         /// </summary>
         internal static string Frequency {

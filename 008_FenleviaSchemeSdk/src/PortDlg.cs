@@ -64,8 +64,8 @@ namespace Fenlevia.Scheme.Sdk
             Button change = new Button { Text = StringResource.ChangeSig };
             Button remove = new Button { Text = StringResource.RemoveSig };
             add.Click += delegate { Report(AddSignal()); };
-            change.Click += delegate { Report(ChangeSignal()); };
-            remove.Click += delegate { RemoveSignal(); };
+            change.Click += delegate { Report(ChangeSignal(Selected())); };
+            remove.Click += delegate { RemoveSignal(Selected()); };
             buttons.Controls.AddRange(new Control[] { add, change, remove });
             AddRow("", buttons);
             SignalView.SelectedIndexChanged += delegate
@@ -128,9 +128,8 @@ namespace Fenlevia.Scheme.Sdk
             return null;
         }
 
-        public string ChangeSignal()
+        public string ChangeSignal(XmlElement signal)
         {
-            XmlElement signal = Selected();
             if (signal == null)
                 return null;
             string error = CheckSignal(signal);
@@ -139,9 +138,8 @@ namespace Fenlevia.Scheme.Sdk
             return error;
         }
 
-        public void RemoveSignal()
+        public void RemoveSignal(XmlElement signal)
         {
-            XmlElement signal = Selected();
             if (signal == null)
                 return;
             Doc.RemoveXmlObject(signal);
