@@ -16,7 +16,7 @@ namespace Fenlevia.Mod.Audio {
         internal static System.Resources.ResourceManager ResourceManager {
             get {
                 if ((resourceMan == null)) {
-                    resourceMan = new System.Resources.ResourceManager("Mp.Mod.Audio.StringResource", typeof(StringResource).Assembly);
+                    resourceMan = new System.Resources.ResourceManager("Fenlevia.Mod.Audio.StringResource", typeof(StringResource).Assembly);
                 }
                 return resourceMan;
             }
