@@ -84,7 +84,7 @@ namespace Fenlevia.Mod.FGen {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Exponential (falling).
+        ///   Looks up a localized string similar to Exponential (negative).
         /// </summary>
         internal static string ExpMinus {
             get {
@@ -93,7 +93,7 @@ namespace Fenlevia.Mod.FGen {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Exponential (rising).
+        ///   Looks up a localized string similar to Exponential (positive).
         /// </summary>
         internal static string ExpPlus {
             get {
@@ -138,7 +138,7 @@ namespace Fenlevia.Mod.FGen {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Half wave (negative).
+        ///   Looks up a localized string similar to Half round (negative).
         /// </summary>
         internal static string HalfRoundMinus {
             get {
@@ -147,7 +147,7 @@ namespace Fenlevia.Mod.FGen {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Half wave (positive).
+        ///   Looks up a localized string similar to Half round (positive).
         /// </summary>
         internal static string HalfRoundPlus {
             get {
