@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
-using Fenlevia.Visual.Diagram;
 using System.Xml;
 
 namespace Fenlevia.Mod.Calculation

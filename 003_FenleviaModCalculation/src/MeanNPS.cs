@@ -4,8 +4,6 @@ using System.Text;
 using System.Drawing;
 using Fenlevia.Utils;
 using Fenlevia.Scheme.Sdk;
-using Fenlevia.Visual.Diagram;
-using Fenlevia.Visual.Tree;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -179,7 +177,7 @@ namespace Fenlevia.Mod.Calculation
             if (paramValStr == "")
             {
                 string str = string.Format(StringResource.MeanNPSErr, Text);
-                valInfoList.Add(new ValidationInfo(str, ValidationInfo.InfoType.VI_ERROR));
+                valInfoList.Add(new ValidationInfo(str, ValidationInfo.InfoType.Error));
             }
             else
             {
@@ -188,7 +186,7 @@ namespace Fenlevia.Mod.Calculation
                 if (arrId.Length < 2)
                 {
                     string str = string.Format(StringResource.MeanNPSErr, Text);
-                    valInfoList.Add(new ValidationInfo(str, ValidationInfo.InfoType.VI_ERROR));
+                    valInfoList.Add(new ValidationInfo(str, ValidationInfo.InfoType.Error));
                 }
             }
         }

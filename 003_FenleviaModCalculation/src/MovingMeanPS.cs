@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 using System.Xml; 
 
-using Mp.Utils;
+using Fenlevia.Utils;
 
 using Fenlevia.Scheme.Sdk; 
 

@@ -12,11 +12,10 @@ using System.Collections.Generic;
 
 using System.Xml; 
 
-using Mp.Utils;
+using Fenlevia.Utils;
 
 using Fenlevia.Scheme.Sdk;
 
-using Fenlevia.Visual.Diagram;
 
 
 namespace Fenlevia.Mod.Calculation

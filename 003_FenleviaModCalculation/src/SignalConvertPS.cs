@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
-using Fenlevia.Visual.Diagram;
 
 namespace Fenlevia.Mod.Calculation
 {
