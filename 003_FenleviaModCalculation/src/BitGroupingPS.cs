@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
-using Fenlevia.Visual.Diagram;
 
 namespace Fenlevia.Mod.Calculation
 {
@@ -118,7 +117,7 @@ namespace Fenlevia.Mod.Calculation
             }
             string newSigMapping = sb.ToString().TrimEnd(';');
 
-            XmlHelper.SetParam(XmlRep, "sigMapping", "string", newSigMapping);
+            XmlHelper.SetParam(signalElement, "sigMapping", "string", newSigMapping);
             return;
         }
 
