@@ -13,7 +13,10 @@ namespace Fenlevia.Designer
         {
             return new Module[]
             {
+                new Fenlevia.Mod.Analysis.AnalysisModule(),
+                new Fenlevia.Mod.Calculation.CalculationModule(),
                 new Fenlevia.Mod.Event.EventModule(),
+                new Fenlevia.Mod.FGen.FGenModule(),
             };
         }
 
