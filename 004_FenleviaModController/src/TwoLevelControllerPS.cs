@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Xml;
 using System.Windows.Forms;
-using Fenlevia.Visual.Diagram;
 using Fenlevia.Utils;
 using Fenlevia.Scheme.Sdk;
 
