@@ -4,9 +4,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
 using Fenlevia.Scheme.Sdk;
-using Fenlevia.Visual.Tree;
-using Fenlevia.Visual.Diagram;
-using Mp.Utils;
+using Fenlevia.Utils;
 using System.Collections;
 
 namespace Fenlevia.Mod.Statistics

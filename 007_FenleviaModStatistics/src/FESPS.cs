@@ -3,9 +3,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
 using Fenlevia.Scheme.Sdk;
-using Fenlevia.Visual.Tree;
-using Fenlevia.Visual.Diagram;
-using Mp.Utils;
+using Fenlevia.Utils;
 
 namespace Fenlevia.Mod.Statistics
 {
