@@ -3,6 +3,10 @@ using System.Linq;
 using System.Xml;
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
+using Xunit;
+
+// Windows Forms and libgdiplus under Mono are not thread-safe: tests that build controls run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Fenlevia.Tests
 {
