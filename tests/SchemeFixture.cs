@@ -5,7 +5,7 @@ using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
 using Xunit;
 
-// Windows Forms and libgdiplus under Mono are not thread-safe: tests that build controls run one at a time.
+// Windows Forms under Mono takes one thread at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Fenlevia.Tests
