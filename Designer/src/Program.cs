@@ -15,8 +15,10 @@ namespace Fenlevia.Designer
             {
                 new Fenlevia.Mod.Analysis.AnalysisModule(),
                 new Fenlevia.Mod.Calculation.CalculationModule(),
+                new Fenlevia.Mod.Controller.ControllerModule(),
                 new Fenlevia.Mod.Event.EventModule(),
                 new Fenlevia.Mod.FGen.FGenModule(),
+                new Fenlevia.Mod.Statistics.StatisticsModule(),
             };
         }
 
