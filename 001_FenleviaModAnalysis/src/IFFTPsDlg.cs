@@ -10,27 +10,16 @@ namespace Fenlevia.Mod.Analysis
     /// </summary>
     internal class IFFTPsDlg : SchemeDlg
     {
-        public readonly ComboBox RealPart = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
-        public readonly ComboBox ImagPart = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
+        public readonly ComboBox RealPart;
+        public readonly ComboBox ImagPart;
 
         public IFFTPsDlg(Document doc, XmlElement inputSignals, XmlElement xmlRep)
             : base("IFFT", xmlRep, doc)
         {
-            Fill(RealPart, inputSignals, "chn1");
-            Fill(ImagPart, inputSignals, "chn2");
+            RealPart = SignalChoice(inputSignals, XmlHelper.GetParamNumber(xmlRep, "chn1"));
+            ImagPart = SignalChoice(inputSignals, XmlHelper.GetParamNumber(xmlRep, "chn2"));
             AddRow(StringResource.ComplexRealPart, RealPart);
             AddRow(StringResource.ComplexImagPart, ImagPart);
-        }
-
-        private void Fill(ComboBox box, XmlElement inputSignals, string channel)
-        {
-            long id = XmlHelper.GetParamNumber(XmlRep, channel);
-            foreach (XmlElement signal in Signals(Doc, inputSignals))
-            {
-                int index = box.Items.Add(new SignalItem(signal));
-                if (XmlHelper.GetObjectID(signal) == id)
-                    box.SelectedIndex = index;
-            }
         }
 
         protected override string Check()

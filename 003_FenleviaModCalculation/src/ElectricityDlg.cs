@@ -19,26 +19,11 @@ namespace Fenlevia.Mod.Calculation
             : base(StringResource.Electricity, xmlRep, doc)
         {
             _outSignals = outSignals;
-            VoltageBox = Choice(inSignals, XmlTags.TAG_IN_SIGNAL);
-            CurrentBox = Choice(inSignals, "current");
+            XmlElement output = (XmlElement)outSignals.FirstChild;
+            VoltageBox = SignalChoice(inSignals, output == null ? 0 : XmlHelper.GetParamNumber(output, XmlTags.TAG_IN_SIGNAL));
+            CurrentBox = SignalChoice(inSignals, output == null ? 0 : XmlHelper.GetParamNumber(output, "current"));
             AddRow(StringResource.Voltage, VoltageBox);
             AddRow(StringResource.Current, CurrentBox);
-        }
-
-        /// <summary>
-        /// A list of the input signals, the one that the output signal names in param selected.
-        /// </summary>
-        private ComboBox Choice(XmlElement inSignals, string param)
-        {
-            XmlElement output = (XmlElement)_outSignals.FirstChild;
-            ComboBox box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
-            foreach (XmlElement signal in Signals(Doc, inSignals))
-            {
-                box.Items.Add(new SignalItem(signal));
-                if (output != null && XmlHelper.GetParamNumber(output, param) == XmlHelper.GetObjectID(signal))
-                    box.SelectedIndex = box.Items.Count - 1;
-            }
-            return box;
         }
 
         protected override string Check()

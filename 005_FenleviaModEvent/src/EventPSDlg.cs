@@ -48,9 +48,7 @@ namespace Fenlevia.Mod.Event
         {
             EventList = new ListBox { Width = 220, Height = 110 };
             AddRow(StringResource.Events, EventList);
-            SignalBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
-            foreach (XmlElement signal in Signals(doc, inputSignals))
-                SignalBox.Items.Add(new SignalItem(signal));
+            SignalBox = SignalChoice(inputSignals, 0);
             AddRow(StringResource.Signal, SignalBox);
             ComparisonBox = Condition.ComparisonBox("");
             AddRow(StringResource.Condition, ComparisonBox);
@@ -65,15 +63,7 @@ namespace Fenlevia.Mod.Event
             PriorityBox = NumberBox(0, 0);
             AddRow(StringResource.Priority, PriorityBox);
 
-            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
-            Button add = new Button { Text = StringResource.Add };
-            Button change = new Button { Text = StringResource.Change };
-            Button remove = new Button { Text = StringResource.Remove };
-            add.Click += delegate { Report(AddEvent()); };
-            change.Click += delegate { Report(ChangeEvent()); };
-            remove.Click += delegate { RemoveEvent(); };
-            buttons.Controls.AddRange(new Control[] { add, change, remove });
-            AddRow("", buttons);
+            AddEditButtons(AddEvent, ChangeEvent, RemoveEvent);
             EventList.SelectedIndexChanged += delegate { ShowEvent(); };
 
             XmlElement events = XmlHelper.GetChildByType(xmlRep, RtEvents);
@@ -89,12 +79,6 @@ namespace Fenlevia.Mod.Event
             TextBox box = new TextBox { Width = 220 };
             AddRow(label, box);
             return box;
-        }
-
-        private void Report(String error)
-        {
-            if (error != null)
-                MessageBox.Show(this, error, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private EventItem ReadEvent(XmlElement eventElement)

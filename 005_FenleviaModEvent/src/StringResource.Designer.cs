@@ -48,29 +48,11 @@ namespace Fenlevia.Mod.Event {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Add.
-        /// </summary>
-        internal static string Add {
-            get {
-                return ResourceManager.GetString("Add", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized string similar to Audio file.
         /// </summary>
         internal static string AudioFile {
             get {
                 return ResourceManager.GetString("AudioFile", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Change.
-        /// </summary>
-        internal static string Change {
-            get {
-                return ResourceManager.GetString("Change", resourceCulture);
             }
         }
         
@@ -206,15 +188,6 @@ namespace Fenlevia.Mod.Event {
         internal static string Priority {
             get {
                 return ResourceManager.GetString("Priority", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Remove.
-        /// </summary>
-        internal static string Remove {
-            get {
-                return ResourceManager.GetString("Remove", resourceCulture);
             }
         }
         

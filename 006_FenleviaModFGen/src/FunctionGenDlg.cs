@@ -44,15 +44,7 @@ namespace Fenlevia.Mod.FGen
             AddRow(StringResource.Offset, OffsetBox);
             AddRow(StringResource.SampleRate, RateBox);
 
-            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
-            Button add = new Button { Text = StringResource.AddSig };
-            Button change = new Button { Text = StringResource.ChangeSig };
-            Button remove = new Button { Text = StringResource.RemoveSig };
-            add.Click += delegate { Report(AddSignal()); };
-            change.Click += delegate { Report(ChangeSignal()); };
-            remove.Click += delegate { RemoveSignal(); };
-            buttons.Controls.AddRange(new Control[] { add, change, remove });
-            AddRow("", buttons);
+            AddEditButtons(AddSignal, ChangeSignal, RemoveSignal);
 
             SignalBox.SelectedIndexChanged += delegate
             {
@@ -82,12 +74,6 @@ namespace Fenlevia.Mod.FGen
             SignalBox.Items.Clear();
             foreach (XmlElement signal in _work.ChildNodes)
                 SignalBox.Items.Add(new SignalItem(signal));
-        }
-
-        private void Report(string error)
-        {
-            if (error != null)
-                MessageBox.Show(this, error, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         // The range is offset -/+ amplitude, so stations downstream copy a sensible one

@@ -48,29 +48,11 @@ namespace Fenlevia.Mod.FGen {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Add.
-        /// </summary>
-        internal static string AddSig {
-            get {
-                return ResourceManager.GetString("AddSig", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized string similar to Amplitude.
         /// </summary>
         internal static string Amplitude {
             get {
                 return ResourceManager.GetString("Amplitude", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Change.
-        /// </summary>
-        internal static string ChangeSig {
-            get {
-                return ResourceManager.GetString("ChangeSig", resourceCulture);
             }
         }
         
@@ -215,15 +197,6 @@ namespace Fenlevia.Mod.FGen {
         internal static string Rectangle {
             get {
                 return ResourceManager.GetString("Rectangle", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Remove.
-        /// </summary>
-        internal static string RemoveSig {
-            get {
-                return ResourceManager.GetString("RemoveSig", resourceCulture);
             }
         }
         

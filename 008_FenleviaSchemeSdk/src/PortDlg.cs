@@ -59,15 +59,7 @@ namespace Fenlevia.Scheme.Sdk
             AddRow(StringResource.Signal, SignalName);
             AddRow(StringResource.Minimum, MinBox);
             AddRow(StringResource.Maximum, MaxBox);
-            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
-            Button add = new Button { Text = StringResource.AddSig };
-            Button change = new Button { Text = StringResource.ChangeSig };
-            Button remove = new Button { Text = StringResource.RemoveSig };
-            add.Click += delegate { Report(AddSignal()); };
-            change.Click += delegate { Report(ChangeSignal(Selected())); };
-            remove.Click += delegate { RemoveSignal(Selected()); };
-            buttons.Controls.AddRange(new Control[] { add, change, remove });
-            AddRow("", buttons);
+            AddEditButtons(AddSignal, () => ChangeSignal(Selected()), () => RemoveSignal(Selected()));
             SignalView.SelectedIndexChanged += delegate
             {
                 XmlElement signal = Selected();
@@ -82,12 +74,6 @@ namespace Fenlevia.Scheme.Sdk
         private XmlElement Selected()
         {
             return SignalView.SelectedItems.Count == 0 ? null : (XmlElement)SignalView.SelectedItems[0].Tag;
-        }
-
-        private void Report(string error)
-        {
-            if (error != null)
-                MessageBox.Show(this, error, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private string CheckSignal(XmlElement changed)

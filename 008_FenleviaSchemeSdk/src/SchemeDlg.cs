@@ -41,7 +41,7 @@ namespace Fenlevia.Scheme.Sdk
                 if (error == null)
                     DialogResult = DialogResult.OK;
                 else
-                    MessageBox.Show(this, error, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    Report(error);
             };
             AcceptButton = ok;
             CancelButton = cancel;
@@ -64,6 +64,32 @@ namespace Fenlevia.Scheme.Sdk
         {
             Table.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
             Table.Controls.Add(control);
+        }
+
+        /// <summary>
+        /// Shows the message of a failed check; null shows nothing.
+        /// </summary>
+        protected void Report(string error)
+        {
+            if (error != null)
+                MessageBox.Show(this, error, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// A row of Add, Change and Remove buttons for the list a dialog edits; Add's and Change's
+        /// failed checks are shown.
+        /// </summary>
+        protected void AddEditButtons(Func<string> add, Func<string> change, Action remove)
+        {
+            FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
+            Button addButton = new Button { Text = StringResource.AddSig };
+            Button changeButton = new Button { Text = StringResource.ChangeSig };
+            Button removeButton = new Button { Text = StringResource.RemoveSig };
+            addButton.Click += delegate { Report(add()); };
+            changeButton.Click += delegate { Report(change()); };
+            removeButton.Click += delegate { remove(); };
+            buttons.Controls.AddRange(new Control[] { addButton, changeButton, removeButton });
+            AddRow("", buttons);
         }
 
         public static NumericUpDown NumberBox(double value, int decimals)
@@ -117,6 +143,21 @@ namespace Fenlevia.Scheme.Sdk
                     signals.Add(real);
             }
             return signals;
+        }
+
+        /// <summary>
+        /// A drop-down list of a list's signals, the one whose object ID is selectedId selected.
+        /// </summary>
+        public ComboBox SignalChoice(XmlElement signalList, long selectedId)
+        {
+            ComboBox box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 220 };
+            foreach (XmlElement signal in Signals(Doc, signalList))
+            {
+                int index = box.Items.Add(new SignalItem(signal));
+                if (XmlHelper.GetObjectID(signal) == selectedId)
+                    box.SelectedIndex = index;
+            }
+            return box;
         }
 
         /// <summary>
