@@ -7,6 +7,7 @@ using Fenlevia.Mod.Analysis;
 using Fenlevia.Scheme.Sdk;
 using Fenlevia.Utils;
 using Xunit;
+using SdkStrings = Fenlevia.Scheme.Sdk.StringResource;
 
 namespace Fenlevia.Tests
 {
@@ -113,6 +114,11 @@ namespace Fenlevia.Tests
             Assert.NotNull(back.OutputPorts[0].ContextMenuStrip);
             Assert.Equal(2, SchemeDlg.Signals(opened, back.InputPorts[0].SignalList).Count);
             Assert.Throws<InvalidOperationException>(() => Document.Open(file, type => null));
+            foreach (string notScheme in new[] { "not xml", "<scheme><station /></scheme>" })
+            {
+                File.WriteAllText(file, notScheme);
+                Assert.Equal(SdkStrings.UnknownDocType, Assert.Throws<InvalidOperationException>(() => Document.Open(file, type => new SourcePS())).Message);
+            }
             File.Delete(file);
         }
 
@@ -150,15 +156,21 @@ namespace Fenlevia.Tests
             Assert.Null(dlg.AddSignal());
             dlg.SignalName.Text = "b";
             Assert.Null(dlg.AddSignal());
-            XmlElement b = (XmlElement)list.ChildNodes[1];
+            XmlElement b = (XmlElement)dlg.SignalView.Items[1].Tag;
             dlg.SignalName.Text = "a";
             Assert.Contains("already exists", dlg.ChangeSignal(b));
             dlg.SignalName.Text = "c";
             Assert.Null(dlg.ChangeSignal(b));
-            Assert.Equal(new[] { "a", "c" }, SchemeDlg.Signals(_doc, list).Select(s => s.GetParam("name")));
-            dlg.RemoveSignal((XmlElement)list.ChildNodes[0]);
-            Assert.Equal("c", list.InnerText.Substring(0, 1));
-            Assert.Equal(1, list.ChildNodes.Count);
+            dlg.RemoveSignal((XmlElement)dlg.SignalView.Items[0].Tag);
+            Assert.Empty(list.ChildNodes);
+            Assert.Null(dlg.Apply());
+            Assert.Equal(new[] { "c" }, SchemeDlg.Signals(_doc, list).Select(s => s.GetParam("name")));
+
+            // Cancel closes the dialog without Apply: what was added stays out of the port.
+            dlg = new PortDlg(_doc, list, filter.XmlRep);
+            dlg.SignalName.Text = "z";
+            Assert.Null(dlg.AddSignal());
+            Assert.Equal(new[] { "c" }, SchemeDlg.Signals(_doc, list).Select(s => s.GetParam("name")));
         }
 
         [Fact]

@@ -21,6 +21,7 @@ namespace Fenlevia.Tests
             TwoPointPortDlg dlg = new TwoPointPortDlg(ctrl.Document, ctrl.XmlRep, ctrl.OutputPorts[0].SignalList);
             dlg.SignalName.Text = name;
             Assert.Null(dlg.AddSignal());
+            Assert.Null(dlg.Apply());
         }
 
         static IEnumerable<double> Rates(WorkPS ps)

@@ -238,13 +238,22 @@ namespace Fenlevia.Scheme.Sdk
 
         /// <summary>
         /// Opens a saved scheme; createStation makes a new station for a Type, or returns null for
-        /// a Type that no module registers.
+        /// a Type that no module registers. A file that is not a scheme throws UnknownDocType.
         /// </summary>
         public static Document Open(string fileName, Func<string, WorkPS> createStation)
         {
             Document doc = new Document();
             XmlDocument xml = new XmlDocument();
-            xml.Load(fileName);
+            try
+            {
+                xml.Load(fileName);
+            }
+            catch (XmlException)
+            {
+                throw new InvalidOperationException(StringResource.UnknownDocType);
+            }
+            if (xml.DocumentElement.Name != "scheme" || xml.DocumentElement.SelectSingleNode("connections") == null)
+                throw new InvalidOperationException(StringResource.UnknownDocType);
             doc._xml.RemoveAll();
             doc._xml.AppendChild(doc._xml.ImportNode(xml.DocumentElement, true));
             foreach (XmlElement elem in doc._xml.SelectNodes("//*[@" + XmlTags.TAG_OBJECT_ID + "]"))

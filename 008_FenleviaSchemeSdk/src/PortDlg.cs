@@ -42,17 +42,20 @@ namespace Fenlevia.Scheme.Sdk
 
     /// <summary>
     /// Edits the signals of an output port: adds, changes and removes them, refusing a missing or
-    /// duplicate name and a minimum that is not below the maximum.
+    /// duplicate name and a minimum that is not below the maximum. The signals are edited on a copy
+    /// of the port's list; OK puts the copy in place.
     /// </summary>
     public class PortDlg : SignalViewDlg
     {
+        private readonly XmlElement _portSignals;
         public readonly TextBox SignalName;
         public readonly NumericUpDown MinBox;
         public readonly NumericUpDown MaxBox;
 
         public PortDlg(Document doc, XmlElement signalList, XmlElement xmlRep)
-            : base(signalList, doc)
+            : base((XmlElement)signalList.CloneNode(true), doc)
         {
+            _portSignals = signalList;
             SignalName = new TextBox { Width = 220 };
             MinBox = NumberBox(0, 3);
             MaxBox = NumberBox(10, 3);
@@ -96,7 +99,6 @@ namespace Fenlevia.Scheme.Sdk
             XmlHelper.SetParam(signal, XmlTags.TAG_NAME, "string", SignalName.Text.Trim());
             XmlHelper.SetParamDouble(signal, "physMin", "double", (double)MinBox.Value);
             XmlHelper.SetParamDouble(signal, "physMax", "double", (double)MaxBox.Value);
-            Doc.FireDocumentChanged();
             FillView();
         }
 
@@ -129,8 +131,17 @@ namespace Fenlevia.Scheme.Sdk
             if (signal == null)
                 return;
             Doc.RemoveXmlObject(signal);
-            Doc.FireDocumentChanged();
             FillView();
+        }
+
+        protected override void Store()
+        {
+            base.Store();
+            while (_portSignals.HasChildNodes)
+                _portSignals.RemoveChild(_portSignals.FirstChild);
+            while (SignalList.HasChildNodes)
+                _portSignals.AppendChild(SignalList.FirstChild);
+            Doc.FireDocumentChanged();
         }
     }
 }
