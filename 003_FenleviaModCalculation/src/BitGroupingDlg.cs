@@ -52,19 +52,5 @@ namespace Fenlevia.Mod.Calculation
             }
             XmlHelper.SetParam(output, "sigMapping", "string", string.Join(";", pairs));
         }
-
-        /// <summary>
-        /// The first signal of a list, made and named when the list has none.
-        /// </summary>
-        internal static XmlElement FirstSignal(Document doc, XmlElement signalList, string name)
-        {
-            if (signalList.FirstChild == null)
-            {
-                XmlElement signal = doc.CreateXmlObject("signal", null);
-                XmlHelper.SetParam(signal, XmlTags.TAG_NAME, "string", name);
-                signalList.AppendChild(signal);
-            }
-            return (XmlElement)signalList.FirstChild;
-        }
     }
 }

@@ -36,7 +36,7 @@ namespace Fenlevia.Mod.Calculation
         protected override void Store()
         {
             base.Store();
-            XmlElement output = BitGroupingDlg.FirstSignal(Doc, _outSignals, NameBox.Text);
+            XmlElement output = FirstSignal(Doc, _outSignals, NameBox.Text);
             XmlHelper.SetParamNumber(output, XmlTags.TAG_IN_SIGNAL, "uint32_t", XmlHelper.GetObjectID(((SignalItem)VoltageBox.SelectedItem).Signal));
             XmlHelper.SetParamNumber(output, "current", "uint32_t", XmlHelper.GetObjectID(((SignalItem)CurrentBox.SelectedItem).Signal));
         }

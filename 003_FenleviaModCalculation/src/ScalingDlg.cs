@@ -19,6 +19,8 @@ namespace Fenlevia.Mod.Calculation
         public ScalingDlg(XmlElement xmlRep, Document doc, XmlElement inSignals, XmlElement outSignals)
             : base(StringResource.Scaling, xmlRep, doc, inSignals, outSignals, XmlTags.TAG_IN_SIGNAL)
         {
+            // A click selects the signal whose boxes are edited; only the tick box ticks.
+            InputList.CheckOnClick = false;
             AddRow(StringResource.Factor, FactorBox);
             AddRow(StringResource.Offset, OffsetBox);
             InputList.SelectedIndexChanged += delegate

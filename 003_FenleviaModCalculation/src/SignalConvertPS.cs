@@ -61,7 +61,7 @@ namespace Fenlevia.Mod.Calculation
 
         public override string Description
         {
-            get { return StringResource.ScalingDescription; }
+            get { return StringResource.ConvertDescription; }
         }
 
         private void InitMenuForPort(Port port)

@@ -111,6 +111,15 @@ namespace Fenlevia.Mod.Calculation {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Converts each chosen signal to the chosen data type.
+        /// </summary>
+        internal static string ConvertDescription {
+            get {
+                return ResourceManager.GetString("ConvertDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Current.
         /// </summary>
         internal static string Current {

@@ -146,6 +146,20 @@ namespace Fenlevia.Scheme.Sdk
         }
 
         /// <summary>
+        /// The first signal of a list, made and named when the list has none.
+        /// </summary>
+        public static XmlElement FirstSignal(Document doc, XmlElement signalList, string name)
+        {
+            if (signalList.FirstChild == null)
+            {
+                XmlElement signal = doc.CreateXmlObject("signal", null);
+                XmlHelper.SetParam(signal, XmlTags.TAG_NAME, "string", name);
+                signalList.AppendChild(signal);
+            }
+            return (XmlElement)signalList.FirstChild;
+        }
+
+        /// <summary>
         /// A drop-down list of a list's signals, the one whose object ID is selectedId selected.
         /// </summary>
         public ComboBox SignalChoice(XmlElement signalList, long selectedId)
