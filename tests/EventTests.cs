@@ -54,8 +54,6 @@ namespace Fenlevia.Tests
             AddEvent(dlg, 0, "low");
             AddEvent(dlg, 1, "high");
             dlg.EventList.SelectedIndex = 1;
-            dlg.ComparisonBox.SelectedItem = "<";
-            dlg.LimitBox.Value = 2.5m;
             dlg.PriorityBox.Value = 3;
             dlg.CommandBox.Text = "beep";
             Assert.Null(dlg.ChangeEvent());
@@ -66,15 +64,14 @@ namespace Fenlevia.Tests
             XmlElement ev = (XmlElement)ps.XmlRep.GetChildByType(RtEvents).ChildNodes.Cast<XmlNode>().Single();
             XmlElement b = source.OutputPorts[0].SignalList.ChildNodes.Cast<XmlElement>().Last();
             Assert.Equal(b.GetObjectID(), (uint)ev.GetParamNumber("signal"));
-            Assert.Equal(new[] { "<", "high", "beep", "3" }, new[] { "comparison", "message", "command", "priority" }.Select(p => ev.GetParam(p)));
-            Assert.Equal(2.5, ev.GetParamDouble("limit"));
+            Assert.Equal(new[] { "high", "beep", "3" }, new[] { "message", "command", "priority" }.Select(p => ev.GetParam(p)));
             Assert.Equal("Alarm", ps.XmlRep.GetParam("name"));
             Assert.Empty(doc.Validate());
 
             // A new dialog reads the stored event back into its fields.
             dlg = EventDlg(ps);
             dlg.EventList.SelectedIndex = 0;
-            Assert.Equal("b < 2.5: high", dlg.EventList.Items[0].ToString().Replace(',', '.'));
+            Assert.Equal("b: high", dlg.EventList.Items[0].ToString());
             Assert.Equal(3, dlg.PriorityBox.Value);
             Assert.Equal("b", dlg.SignalBox.Text);
         }
@@ -116,11 +113,7 @@ namespace Fenlevia.Tests
             dlg.NameBox.Text = "Ctrl";
             dlg.InputList.SetItemChecked(0, true);
             dlg.InputList.SetItemChecked(1, true);
-            dlg.ComparisonBox.SelectedItem = ">=";
-            dlg.LimitBox.Value = 4;
             Assert.Null(dlg.Apply());
-            Assert.Equal(">=", ps.XmlRep.GetParam("comparison"));
-            Assert.Equal(4, ps.XmlRep.GetParamDouble("limit"));
             XmlElement outputs = ps.OutputPorts[0].SignalList;
             Assert.Equal(new[] { "Ctrl.a", "Ctrl.b" }, outputs.ChildNodes.Cast<XmlElement>().Select(s => s.GetParam("name")));
 

@@ -8,34 +8,28 @@ namespace Fenlevia.Mod.Event
 {
     /// <summary>
     /// The event station's dialog: the name and the scheme's events, kept in the station's child of
-    /// type "Fenlevia.Event.RtEvents". Each event is raised by an input signal that meets its
-    /// condition.
+    /// type "Fenlevia.Event.RtEvents". Each event names the input signal that raises it.
     /// </summary>
     internal class EventPSDlg : SchemeDlg
     {
         private const String RtEvents = "Fenlevia.Event.RtEvents";
 
         /// <summary>
-        /// One event as the dialog holds it: the signal that raises it and its condition, beside
-        /// what the event does.
+        /// One event as the dialog holds it: the signal that raises it, beside what the event does.
         /// </summary>
         internal class EventItem
         {
             public XmlElement Signal;
-            public String Comparison;
-            public double Limit;
             public EventDescription Description;
 
             public override String ToString()
             {
-                return XmlHelper.GetParam(Signal, XmlTags.TAG_NAME) + " " + Comparison + " " + Limit + ": " + Description.Message;
+                return XmlHelper.GetParam(Signal, XmlTags.TAG_NAME) + ": " + Description.Message;
             }
         }
 
         internal readonly ListBox EventList;
         internal readonly ComboBox SignalBox;
-        internal readonly ComboBox ComparisonBox;
-        internal readonly NumericUpDown LimitBox;
         internal readonly TextBox MessageText;
         internal readonly TextBox AudioFileBox;
         internal readonly TextBox CommandBox;
@@ -50,10 +44,6 @@ namespace Fenlevia.Mod.Event
             AddRow(StringResource.Events, EventList);
             SignalBox = SignalChoice(inputSignals, 0);
             AddRow(StringResource.Signal, SignalBox);
-            ComparisonBox = Condition.ComparisonBox("");
-            AddRow(StringResource.Condition, ComparisonBox);
-            LimitBox = NumberBox(0, 3);
-            AddRow(StringResource.Limit, LimitBox);
             MessageText = TextRow(StringResource.Message);
             AudioFileBox = TextRow(StringResource.AudioFile);
             CommandBox = TextRow(StringResource.Command);
@@ -85,8 +75,6 @@ namespace Fenlevia.Mod.Event
         {
             EventItem item = new EventItem();
             item.Signal = Doc.GetXmlObjectById((uint)XmlHelper.GetParamNumber(eventElement, "signal"));
-            item.Comparison = XmlHelper.GetParam(eventElement, "comparison");
-            item.Limit = XmlHelper.GetParamDouble(eventElement, "limit");
             item.Description = new EventDescription();
             item.Description.Message = XmlHelper.GetParam(eventElement, "message");
             item.Description.AudioFile = XmlHelper.GetParam(eventElement, "audioFile");
@@ -101,8 +89,6 @@ namespace Fenlevia.Mod.Event
         {
             XmlElement eventElement = Doc.CreateXmlObject("event", null);
             XmlHelper.SetParamNumber(eventElement, "signal", "uint32_t", XmlHelper.GetObjectID(item.Signal));
-            XmlHelper.SetParam(eventElement, "comparison", "string", item.Comparison);
-            XmlHelper.SetParamDouble(eventElement, "limit", "double", item.Limit);
             XmlHelper.SetParam(eventElement, "message", "string", item.Description.Message);
             XmlHelper.SetParam(eventElement, "audioFile", "string", item.Description.AudioFile);
             XmlHelper.SetParam(eventElement, "command", "string", item.Description.Command);
@@ -122,8 +108,6 @@ namespace Fenlevia.Mod.Event
                 if (signal.Signal == item.Signal)
                     SignalBox.SelectedItem = signal;
             }
-            ComparisonBox.SelectedItem = item.Comparison;
-            LimitBox.Value = (decimal)item.Limit;
             MessageText.Text = item.Description.Message;
             AudioFileBox.Text = item.Description.AudioFile;
             CommandBox.Text = item.Description.Command;
@@ -140,8 +124,6 @@ namespace Fenlevia.Mod.Event
             if (SignalBox.SelectedItem == null)
                 return StringResource.NoSignalErr;
             item.Signal = ((SignalItem)SignalBox.SelectedItem).Signal;
-            item.Comparison = (String)ComparisonBox.SelectedItem;
-            item.Limit = (double)LimitBox.Value;
             item.Description = new EventDescription();
             item.Description.Message = MessageText.Text;
             item.Description.AudioFile = AudioFileBox.Text;

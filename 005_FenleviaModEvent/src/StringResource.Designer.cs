@@ -75,15 +75,6 @@ namespace Fenlevia.Mod.Event {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Condition.
-        /// </summary>
-        internal static string Condition {
-            get {
-                return ResourceManager.GetString("Condition", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized string similar to Control.
         /// </summary>
         internal static string Control {
@@ -125,15 +116,6 @@ namespace Fenlevia.Mod.Event {
         internal static string Events {
             get {
                 return ResourceManager.GetString("Events", resourceCulture);
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized string similar to Limit.
-        /// </summary>
-        internal static string Limit {
-            get {
-                return ResourceManager.GetString("Limit", resourceCulture);
             }
         }
         

@@ -59,7 +59,7 @@ namespace Fenlevia.Visual.OBD2
             _codeToText["P0005"] = "Fuel Shutoff Valve 'A' Control Circuit/Open";
             _codeToText["P0006"] = "Fuel Shutoff Valve 'A' Control Circuit Low";
             _codeToText["P0007"] = "Fuel Shutoff Valve 'A' Control Circuit High";
-            _codeToText["P0008"] = "Fuel Shutoff Valve 'A' Control Circuit High";
+            _codeToText["P0008"] = "Engine Position System Performance Bank 1";
             _codeToText["P0009"] = "Engine Position System Performance Bank 2";
             // Keys with a hex letter in a digit only match because FormatCode writes uppercase
             // digits. For example, 0x000A (10) gives "P000A".
