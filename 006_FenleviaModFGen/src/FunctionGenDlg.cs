@@ -117,11 +117,7 @@ namespace Fenlevia.Mod.FGen
         protected override void Store()
         {
             base.Store();
-            while (_signalList.HasChildNodes)
-                _signalList.RemoveChild(_signalList.FirstChild);
-            while (_work.HasChildNodes)
-                _signalList.AppendChild(_work.FirstChild);
-            Doc.FireDocumentChanged();
+            PutSignalsInPlace(_signalList, _work);
         }
     }
 }

@@ -137,11 +137,7 @@ namespace Fenlevia.Scheme.Sdk
         protected override void Store()
         {
             base.Store();
-            while (_portSignals.HasChildNodes)
-                _portSignals.RemoveChild(_portSignals.FirstChild);
-            while (SignalList.HasChildNodes)
-                _portSignals.AppendChild(SignalList.FirstChild);
-            Doc.FireDocumentChanged();
+            PutSignalsInPlace(_portSignals, SignalList);
         }
     }
 }

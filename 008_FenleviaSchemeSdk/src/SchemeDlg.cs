@@ -127,6 +127,19 @@ namespace Fenlevia.Scheme.Sdk
         }
 
         /// <summary>
+        /// Puts the signals of a dialog's working copy in place of the list's own and fires the
+        /// document change; what OK does in a dialog that edits a copy of a signal list.
+        /// </summary>
+        protected void PutSignalsInPlace(XmlElement signalList, XmlElement copy)
+        {
+            while (signalList.HasChildNodes)
+                signalList.RemoveChild(signalList.FirstChild);
+            while (copy.HasChildNodes)
+                signalList.AppendChild(copy.FirstChild);
+            Doc.FireDocumentChanged();
+        }
+
+        /// <summary>
         /// The signals of a list, references resolved to the signals they name.
         /// </summary>
         public static List<XmlElement> Signals(Document doc, XmlElement signalList)
