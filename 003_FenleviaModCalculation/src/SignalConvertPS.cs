@@ -126,6 +126,7 @@ namespace Fenlevia.Mod.Calculation
         {
             SignalViewDlg dlg = new SignalViewDlg(OutputPorts[0].SignalList, Document);
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         public override void OnHelpRequested()
@@ -143,6 +144,7 @@ namespace Fenlevia.Mod.Calculation
                 // Refresh the label from the name the dialog may have edited.
                 this.Text = XmlHelper.GetParam(this.XmlRep, "name");
             }
+            dlg.Dispose();
         }
     }
 }
