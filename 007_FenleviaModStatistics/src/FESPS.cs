@@ -156,6 +156,7 @@ namespace Fenlevia.Mod.Statistics
       {
          SignalViewDlg dlg = new SignalViewDlg(OutputPorts[0].SignalList, Document);
          dlg.ShowDialog();
+         dlg.Dispose();
       }
 
       public override void OnHelpRequested()
@@ -172,6 +173,7 @@ namespace Fenlevia.Mod.Statistics
           {
               Text = XmlHelper.GetParam(XmlRep, XmlTags.TAG_NAME);
           }
+          dlg.Dispose();
       }
    } // class FESPS
 } // namespace Mp.Mod.Statistics
