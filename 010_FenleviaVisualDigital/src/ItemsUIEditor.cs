@@ -41,6 +41,7 @@ namespace Fenlevia.Visual.Digital
 					newitems.Add(item);
 				ItemsUIDlg dlg = new ItemsUIDlg(newitems);
 				System.Windows.Forms.DialogResult result = dlg.ShowDialog();
+				dlg.Dispose();
 				// On cancel the original list object is given back, so the owner keeps its items.
 				if (result != DialogResult.OK)
 					newitems = items;
