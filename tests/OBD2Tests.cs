@@ -89,6 +89,34 @@ namespace Fenlevia.Tests
         }
 
         [Fact]
+        public void ClearDropsQueuedRowsAndAddsFromAnotherThreadKeepStripes()
+        {
+            OnPanel((ctl, view) =>
+            {
+                ctl.AddValue(5, "dtc");
+                ctl.Clear();
+                Add(ctl, 5);
+                Assert.Equal(new[] { "P0005" }, Codes(view));
+
+                Exception error = null;
+                Thread worker = new Thread(() =>
+                {
+                    try { for (int i = 1; i <= 50; i++) ctl.AddValue(i, "sensor"); }
+                    catch (Exception e) { error = e; }
+                });
+                worker.Start();
+                while (worker.IsAlive)
+                {
+                    ctl.Clear();
+                }
+                Add(ctl, Enumerable.Range(1, 50).Select(i => (double)i).ToArray());
+                Assert.Null(error);
+                Assert.Equal(50, Codes(view).Distinct().Count());
+                Assert.Equal(Enumerable.Range(0, 50).Select(i => i % 2 == 0 ? Color.Beige : Color.White), Colors(view));
+            });
+        }
+
+        [Fact]
         public void CopyPutsRowsOnClipboardOnlyWhenThereAreAny()
         {
             OnPanel((ctl, view) =>

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Fenlevia.Visual.OBD2
@@ -13,8 +14,8 @@ namespace Fenlevia.Visual.OBD2
         /// The control shows one row per distinct fault code, with alternating Beige and White
         /// rows. Only the parity of _pos is read, and it decides the colour of the next row built.
         /// AddValue increments it. Clear resets it to 0, and the selection-removal handler resets
-        /// it to the number of remaining rows. It is public, so outside code that changes it shifts
-        /// the stripe pattern for rows added afterwards.
+        /// it to the number of remaining and queued rows. It is public, so outside code that
+        /// changes it shifts the stripe pattern for rows added afterwards.
         /// </summary>
         public UInt64 _pos = 0;
         /// <summary>
@@ -33,6 +34,12 @@ namespace Fenlevia.Visual.OBD2
         /// get through or codes never reappear.
         /// </summary>
         private List<ushort> _codesInView = new List<ushort>();
+        /// <summary>
+        /// Rows AddValue has queued that AddItem has not added yet. Clear drops them, so a row
+        /// queued before it never shows. This list, _codesInView and _pos are used only under a
+        /// lock on _codesInView, since AddValue may run on another thread.
+        /// </summary>
+        private List<ListViewItem> _pendingItems = new List<ListViewItem>();
         /// <summary>
         /// This image list holds a single image, at index 0, which every row uses.
         /// </summary>
@@ -1600,7 +1607,14 @@ namespace Fenlevia.Visual.OBD2
         /// </summary>
         private void AddItem(ListViewItem item)
         {
-            this.view.Items.Add(item);
+            lock (_codesInView)
+            {
+                if (!_pendingItems.Remove(item))
+                {
+                    return;
+                }
+                this.view.Items.Add(item);
+            }
             // Invalidate asks for a repaint so the new row and its background colour are drawn.
             this.view.Invalidate();
         }
@@ -1627,61 +1641,65 @@ namespace Fenlevia.Visual.OBD2
                 return;
             }
 
-            // Each code is shown at most once. A code already in the list is ignored, and the
-            // first row keeps its signal and time. Matching uses the raw 16-bit code, not the
-            // signal, so the same code reported under two signals still gives one row. The scan is
-            // linear in the number of rows shown.
-            foreach (ushort codeView in _codesInView)
+            lock (_codesInView)
             {
-                if (codeView == code)
+                // Each code is shown at most once. A code already in the list is ignored, and the
+                // first row keeps its signal and time. Matching uses the raw 16-bit code, not the
+                // signal, so the same code reported under two signals still gives one row. The scan is
+                // linear in the number of rows shown.
+                foreach (ushort codeView in _codesInView)
                 {
-                    return;
+                    if (codeView == code)
+                    {
+                        return;
+                    }
                 }
+
+                // The time is taken when the value arrives here, not when the row is painted. It is
+                // local time. ToString() uses the current culture's short date and long time format,
+                // so the copied text differs between machines with different regional settings.
+                DateTime time = DateTime.Now;
+                string timeStr = time.ToString();
+
+                // The four strings fill the columns in this order: signal, bracketed time, formatted
+                // code, description. Both copy handlers read SubItems 0 to 3 by position. Adding or
+                // reordering a column here means changing those handlers too, or they copy the wrong
+                // fields.
+                string[] row = new string[] { signal, "[" + timeStr + "]", FormatCode(code), GetDescription(FormatCode(code))};
+                // Image index 0 refers to the single image the constructor put into _imageList.
+                ListViewItem itemAdded = new ListViewItem(row, 0);
+                // The tag holds the code boxed as a ushort. The selection-removal handler unboxes it
+                // with a (ushort) cast, and that cast throws InvalidCastException if any other type is
+                // stored here, even an int with the same value.
+                itemAdded.Tag = code;
+                // The code is recorded here, before the row is queued to the UI thread. A repeat that
+                // arrives before the row has actually been added is therefore already rejected by the
+                // scan above.
+                _codesInView.Add(code);
+                _pendingItems.Add(itemAdded);
+
+                // The colour is fixed here, when the row is built, not when it reaches the list. An
+                // even _pos gives Beige and an odd one gives White, so the first row after Clear is
+                // Beige. The selection-removal handler applies the same rule when it recolours, and
+                // the two must stay in step or the stripes break after a removal.
+                if (_pos % 2 != 0)
+                {
+                    itemAdded.BackColor = Color.White;
+                }
+                else
+                {
+                    itemAdded.BackColor = Color.Beige;
+                }
+                _pos++;
+
+                // BeginInvoke hands the insertion to the thread that owns the list, so AddValue may be
+                // called from another thread. It returns at once, and the row appears later when that
+                // thread handles the message. Even on the owning thread the row is added
+                // asynchronously, not before this method returns. If neither the list nor any parent
+                // has a window handle yet, BeginInvoke throws InvalidOperationException. Values must
+                // therefore not arrive before the control has been created on screen.
+                this.view.BeginInvoke(new AddItemDelegate(AddItem), new object[]{itemAdded});
             }
-
-            // The time is taken when the value arrives here, not when the row is painted. It is
-            // local time. ToString() uses the current culture's short date and long time format,
-            // so the copied text differs between machines with different regional settings.
-            DateTime time = DateTime.Now;
-            string timeStr = time.ToString();
-
-            // The four strings fill the columns in this order: signal, bracketed time, formatted
-            // code, description. Both copy handlers read SubItems 0 to 3 by position. Adding or
-            // reordering a column here means changing those handlers too, or they copy the wrong
-            // fields.
-            string[] row = new string[] { signal, "[" + timeStr + "]", FormatCode(code), GetDescription(FormatCode(code))};
-            // Image index 0 refers to the single image the constructor put into _imageList.
-            ListViewItem itemAdded = new ListViewItem(row, 0);
-            // The tag holds the code boxed as a ushort. The selection-removal handler unboxes it
-            // with a (ushort) cast, and that cast throws InvalidCastException if any other type is
-            // stored here, even an int with the same value.
-            itemAdded.Tag = code;
-            // The code is recorded here, before the row is queued to the UI thread. A repeat that
-            // arrives before the row has actually been added is therefore already rejected by the
-            // scan above.
-            _codesInView.Add(code);
-
-            // The colour is fixed here, when the row is built, not when it reaches the list. An
-            // even _pos gives Beige and an odd one gives White, so the first row after Clear is
-            // Beige. The selection-removal handler applies the same rule when it recolours, and
-            // the two must stay in step or the stripes break after a removal.
-            if (_pos % 2 != 0)
-            {
-                itemAdded.BackColor = Color.White;
-            }
-            else
-            {
-                itemAdded.BackColor = Color.Beige;
-            }
-            _pos++;
-
-            // BeginInvoke hands the insertion to the thread that owns the list, so AddValue may be
-            // called from another thread. It returns at once, and the row appears later when that
-            // thread handles the message. Even on the owning thread the row is added
-            // asynchronously, not before this method returns. If neither the list nor any parent
-            // has a window handle yet, BeginInvoke throws InvalidOperationException. Values must
-            // therefore not arrive before the control has been created on screen.
-            this.view.BeginInvoke(new AddItemDelegate(AddItem), new object[]{itemAdded});
         }
 
         public void Clear()
@@ -1689,9 +1707,13 @@ namespace Fenlevia.Visual.OBD2
             // Resetting _pos makes the next row Beige. Clearing _codesInView lets every code be
             // shown again when it next arrives. Unlike AddValue, this method touches the list
             // directly, so it must be called on the thread that owns the control.
-            _pos = 0;
-            this.view.Items.Clear();
-            _codesInView.Clear();
+            lock (_codesInView)
+            {
+                _pos = 0;
+                this.view.Items.Clear();
+                _codesInView.Clear();
+                _pendingItems.Clear();
+            }
         }
 
         /// <summary>
@@ -1772,34 +1794,38 @@ namespace Fenlevia.Visual.OBD2
         /// </summary>
         private void oKToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // The recolouring below runs even when nothing is selected. Rows that remain keep
-            // their text and their original time.
-            foreach (ListViewItem item in this.view.SelectedItems)
+            lock (_codesInView)
             {
-                this.view.Items.Remove(item);
-                // Dropping the code from the list lets it be shown again when it next arrives.
-                // Remove takes the first match, and AddValue keeps one entry per code, so this
-                // removes the only entry.
-                _codesInView.Remove((ushort)item.Tag);
-            }
+                // The recolouring below runs even when nothing is selected. Rows that remain keep
+                // their text and their original time.
+                foreach (ListViewItem item in this.view.SelectedItems)
+                {
+                    this.view.Items.Remove(item);
+                    // Dropping the code from the list lets it be shown again when it next arrives.
+                    // Remove takes the first match, and AddValue keeps one entry per code, so this
+                    // removes the only entry.
+                    _codesInView.Remove((ushort)item.Tag);
+                }
 
-            // Removing rows breaks the alternation, so every remaining row is recoloured from zero
-            // with the same rule AddValue uses. The loop leaves _pos equal to the number of
-            // remaining rows, so the next added row continues the pattern. For example, with five
-            // rows and the second removed, four rows stay and are coloured Beige, White, Beige,
-            // White. _pos ends at 4, and the next row added is Beige.
-            _pos = 0;
-            foreach (ListViewItem item in this.view.Items)
-            {
-                if (_pos % 2 != 0)
+                // Removing rows breaks the alternation, so every remaining row, then every row still
+                // queued, is recoloured from zero with the same rule AddValue uses. The loop leaves
+                // _pos equal to the number of those rows, so the next added row continues the
+                // pattern. For example, with five rows and the second removed, four rows stay and
+                // are coloured Beige, White, Beige, White. _pos ends at 4, and the next row added is
+                // Beige.
+                _pos = 0;
+                foreach (ListViewItem item in this.view.Items.Cast<ListViewItem>().Concat(_pendingItems))
                 {
-                    item.BackColor = Color.White;
+                    if (_pos % 2 != 0)
+                    {
+                        item.BackColor = Color.White;
+                    }
+                    else
+                    {
+                        item.BackColor = Color.Beige;
+                    }
+                    _pos++;
                 }
-                else
-                {
-                    item.BackColor = Color.Beige;
-                }
-                _pos++;
             }
             // Invalidate asks for a repaint so the new background colours show at once.
             this.view.Invalidate();
