@@ -115,7 +115,7 @@ namespace Fenlevia.Mod.Analysis
             {
                 elem1 = Document.GetXmlObjectById(Convert.ToUInt32(elem1.InnerText));
             }
-            double dTimeStamp = XmlHelper.GetParamDouble(elem1, "samplerate");
+            double sampleRate = XmlHelper.GetParamDouble(elem1, "samplerate");
 
             Port pt = OutputPorts[0];
 
@@ -123,7 +123,7 @@ namespace Fenlevia.Mod.Analysis
             // it for a new block.
             foreach (XmlElement elem in pt.SignalList.ChildNodes)
             {
-                XmlHelper.SetParamDouble(elem, "samplerate", "double", dTimeStamp);
+                XmlHelper.SetParamDouble(elem, "samplerate", "double", sampleRate);
             }
         }
 
