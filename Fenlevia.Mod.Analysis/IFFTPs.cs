@@ -140,9 +140,8 @@ namespace Fenlevia.Mod.Analysis
 
 			if (chn1 == 0 || chn2 == 0)
 			{
-				string text = string.Format(StringResource.SigMappedErr, Text);
 				valInfoList.Add(
-					new ValidationInfo(text, ValidationInfo.InfoType.Error));
+					new ValidationInfo(string.Format(StringResource.SigMappedErr, Text), ValidationInfo.InfoType.Error));
 			}
 		}
 
