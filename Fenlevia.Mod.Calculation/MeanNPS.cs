@@ -36,16 +36,16 @@ namespace Fenlevia.Mod.Calculation
         {
             base.OnDefaultInit();
             // Выходной порт
-            var inPort = new Port(new Point(_rectangle.Right + PortWidth, _rectangle.Top + PortTopOffset), 
+            var outPort = new Port(new Point(_rectangle.Right + PortWidth, _rectangle.Top + PortTopOffset), 
                 "Fenlevia.Port.Out", false, true);
-            inPort.SignalList = Document.CreateSignalList();
-            InitMenuForPort(inPort);
-            AddPort(inPort);
+            outPort.SignalList = Document.CreateSignalList();
+            InitMenuForPort(outPort);
+            AddPort(outPort);
 
             // Входной порт
-            var outPort = new Port(new Point(_rectangle.Left - PortWidth, _rectangle.Top + PortTopOffset), 
+            var inPort = new Port(new Point(_rectangle.Left - PortWidth, _rectangle.Top + PortTopOffset), 
                 "Fenlevia.Port.In", true, false);
-            AddPort(outPort);
+            AddPort(inPort);
         }
         public override void OnLoadXml()
         {
