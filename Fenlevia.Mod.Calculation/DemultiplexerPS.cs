@@ -105,7 +105,7 @@ namespace Fenlevia.Mod.Calculation
 
         public override void OnHelpRequested()
         {
-            Fenlevia.Scheme.Sdk.Document.ShowHelp((Control)Site, 1460);
+            Fenlevia.Scheme.Sdk.Document.ShowHelp(Site, 1460);
         }
 
         protected override void OnValidate(List<ValidationInfo> valInfoList)

@@ -167,7 +167,7 @@ namespace Fenlevia.Mod.Calculation
         /// </summary>
         public override void OnHelpRequested()
         {
-            Document.ShowHelp((Control)Site, 1420);
+            Document.ShowHelp(Site, 1420);
         }
 
         protected override void OnValidate(List<ValidationInfo> valInfoList)
