@@ -110,15 +110,15 @@ namespace Fenlevia.Mod.Calculation
             // removal is followed by --i so the next pass rereads the same index.
             for (int i = 0; i < outputSignalList.ChildNodes.Count; ++i)
             {
-                XmlElement childNodeList = (XmlElement)outputSignalList.ChildNodes[i];
+                XmlElement outSignal = (XmlElement)outputSignalList.ChildNodes[i];
                 // Each output entry names its source signal through its "inSignal" parameter.
-                uint signalId = (uint)XmlHelper.GetParamNumber(childNodeList, "inSignal");
-                XmlElement outXmlObject = Document.GetXmlObjectById(signalId);
+                uint signalId = (uint)XmlHelper.GetParamNumber(outSignal, "inSignal");
+                XmlElement sourceSignal = Document.GetXmlObjectById(signalId);
                 // With no input signal list, every output entry is removed, so the output empties
                 // when the input has nothing.
-                if (outXmlObject == null || inputPort.SignalList == null)
+                if (sourceSignal == null || inputPort.SignalList == null)
                 {
-                    Document.RemoveXmlObject(childNodeList);
+                    Document.RemoveXmlObject(outSignal);
                     --i;
                     continue;
                 }
@@ -133,7 +133,7 @@ namespace Fenlevia.Mod.Calculation
                     if (XmlHelper.GetObjectID(inXmlElement) == 0)
                         inXmlObject = Document.GetXmlObjectById(
                                         Convert.ToUInt32(inXmlElement.InnerText));
-                    if (inXmlObject == outXmlObject)
+                    if (inXmlObject == sourceSignal)
                     {
                         hasXmlObject = true;
                         break;
@@ -142,19 +142,19 @@ namespace Fenlevia.Mod.Calculation
 
                 if (!hasXmlObject)
                 {
-                    Document.RemoveXmlObject(childNodeList);
+                    Document.RemoveXmlObject(outSignal);
                     --i;
                     continue;
                 }
                 // Copies sample rate and physical range from the source, so the output keeps up
                 // with edits made upstream.
-                double paramValue = XmlHelper.GetParamDouble(outXmlObject, "samplerate");
-                XmlHelper.SetParamDouble(childNodeList, "samplerate", "double", paramValue);
+                double paramValue = XmlHelper.GetParamDouble(sourceSignal, "samplerate");
+                XmlHelper.SetParamDouble(outSignal, "samplerate", "double", paramValue);
 
-                double minValue = XmlHelper.GetParamDouble(outXmlObject, "physMin");
-                double maxValue = XmlHelper.GetParamDouble(outXmlObject, "physMax");
-                XmlHelper.SetParamDouble(childNodeList, "physMin", "double", minValue);
-                XmlHelper.SetParamDouble(childNodeList, "physMax", "double", maxValue);
+                double minValue = XmlHelper.GetParamDouble(sourceSignal, "physMin");
+                double maxValue = XmlHelper.GetParamDouble(sourceSignal, "physMax");
+                XmlHelper.SetParamDouble(outSignal, "physMin", "double", minValue);
+                XmlHelper.SetParamDouble(outSignal, "physMax", "double", maxValue);
             }
         }
 
