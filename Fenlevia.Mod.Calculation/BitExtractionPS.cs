@@ -67,14 +67,14 @@ namespace Fenlevia.Mod.Calculation
             if (InputPorts.Count == 0)
                 return;
 
-            XmlElement outeList = OutputPorts[0].SignalList;
-            if (outeList == null)
+            XmlElement outList = OutputPorts[0].SignalList;
+            if (outList == null)
                 return;
 
             Port inputPort = InputPorts[0];
-            for (int i = 0; i < outeList.ChildNodes.Count; i++)
+            for (int i = 0; i < outList.ChildNodes.Count; i++)
             {
-                XmlElement outSignal = (XmlElement)outeList.ChildNodes[i];
+                XmlElement outSignal = (XmlElement)outList.ChildNodes[i];
                 var signalId = (uint)XmlHelper.GetParamNumber(outSignal, "inSignal");
                 XmlElement inSignal = Document.GetXmlObjectById(signalId);
                 // Drops the output signal if its source signal is gone or the input port has no
