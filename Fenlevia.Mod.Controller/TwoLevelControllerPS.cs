@@ -121,7 +121,7 @@ namespace Fenlevia.Mod.Controller
             port.ContextMenuStrip = new ContextMenuStrip();
             port.ContextMenuStrip.Tag = port;
             ToolStripMenuItem mi = new ToolStripMenuItem(StringResource.MenuProperties);
-            mi.Font = new Font("Tahoma", (float)8.25, (System.Drawing.FontStyle)(FontStyle.Bold));
+            mi.Font = new Font("Tahoma", (float)8.25, FontStyle.Bold);
             mi.Click += OnPropertyDataPort;
             port.ContextMenuStrip.Items.Add(mi);
         }
@@ -174,7 +174,7 @@ namespace Fenlevia.Mod.Controller
 
         public override void OnHelpRequested()
         {
-            Document.ShowHelp((Control)Site, 1570);
+            Document.ShowHelp(Site, 1570);
         }
 
         protected override void OnProperties(object sender, EventArgs e)
