@@ -71,8 +71,8 @@ namespace Fenlevia.Mod.Event
             // An empty event list is reported with the same error as a missing one.
             if (eventNode.ChildNodes.Count == 0)
             {
-                String wrnString = String.Format(StringResource.NoEventErr, Text);
-                valInfoList.Add(new ValidationInfo(wrnString, ValidationInfo.InfoType.Error));
+                String errorString = String.Format(StringResource.NoEventErr, Text);
+                valInfoList.Add(new ValidationInfo(errorString, ValidationInfo.InfoType.Error));
             }
         }
 
