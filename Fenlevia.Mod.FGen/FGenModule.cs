@@ -20,13 +20,13 @@ namespace Fenlevia.Mod.FGen
             ParentType = "General";
 
             // Stations are registered when the module is constructed.
-            ProcessStation p = new FunctionGenPS();
+            ProcessStation ps = new FunctionGenPS();
             // The station's runtime engine takes this module's Type value, so Type must already be
             // assigned above; reordering would leave it unset.
-            p.RuntimeEngine = Type;
+            ps.RuntimeEngine = Type;
 
             // Registra especificacões desta estacão
-            RegStation(p);
+            RegStation(ps);
         }
     }
 }
