@@ -37,7 +37,6 @@ namespace Fenlevia.Mod.Statistics
       {
          base.OnLoadXml();
 
-         XmlElement elemView = XmlRep;
          // Context menus are not kept in the XML, so the output port's menu is rebuilt on load.
          // The output port must already exist.
          InitMenuForPort(OutputPorts[0]);
