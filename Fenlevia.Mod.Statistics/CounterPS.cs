@@ -178,7 +178,6 @@ namespace Fenlevia.Mod.Statistics
 
 		protected override void OnValidate(List<ValidationInfo> valInfoList)
 		{
-			ValidationInfo valInfo;
 			string mess;
 
 			// проверка на соединённость входных портов
@@ -235,8 +234,7 @@ namespace Fenlevia.Mod.Statistics
 							XmlElement stateXmlObj = Document.GetXmlObjectById(signalID);
 							mess = String.Format(StringResource.SigDupInInput,
 								XmlHelper.GetParam(stateXmlObj, "name"), Text);
-							valInfo = new ValidationInfo(mess, ValidationInfo.InfoType.Error);
-							valInfoList.Add(valInfo);
+							valInfoList.Add(new ValidationInfo(mess, ValidationInfo.InfoType.Error));
 							added.Add(signalID, true); 
 						}
 					}
