@@ -23,12 +23,12 @@ namespace Fenlevia.Visual.Analog
             byte B = clr.B;
             float fRef = 0;
             // Clamped to 0..200, where 0 gives black and 200 gives white.
-            int a = Math.Min(alpha, 200);
-            a = Math.Max(a, 0);
+            int clampedAlpha = Math.Min(alpha, 200);
+            clampedAlpha = Math.Max(clampedAlpha, 0);
 
             // Above 100 blends toward white, below toward black; alpha 150 gives step 0.5, so
             // R=100 becomes 255+0.5*(100-255)=177.
-            double step = (a - 100.0) / 100.0;
+            double step = (clampedAlpha - 100.0) / 100.0;
             if (step > 0.0)
             {
                 fRef = 255.0f;
