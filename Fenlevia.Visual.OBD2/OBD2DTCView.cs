@@ -1729,11 +1729,11 @@ namespace Fenlevia.Visual.OBD2
             // one per four bits. For example, 0x0300 (768) has letter bits 0, so it gives "P"
             // followed by 0, 3, 0, 0, which is "P0300". 0x4123 (16675) has letter bits 1 and gives
             // "C0123".
-            ushort numAndType = (ushort)((code & 0xC000) >> 14);
+            ushort letterBits = (ushort)((code & 0xC000) >> 14);
 
             // A two-bit field can only be 0 to 3, so exactly one case always matches and every
             // result starts with a letter.
-            switch (numAndType)
+            switch (letterBits)
             {
                 case 0:
                     formattedCode = formattedCode + "P";
