@@ -1752,22 +1752,22 @@ namespace Fenlevia.Visual.OBD2
             // These two bits can only hold 0 to 3, so the digit after the letter is never above 3.
             // The table's "P2..." keys are reached when these bits are 2, for example 0x2000
             // (8192) gives "P2000".
-            ushort c = (ushort)((code & 0x3000) >> 12);
+            ushort firstDigit = (ushort)((code & 0x3000) >> 12);
             // "X1" writes one uppercase hex digit. The table keys use the same form, for example
             // "P0A7D" for 0x0A7D (2685). The table compares keys by exact string value, so a
             // lowercase digit would miss every key that contains A to F.
-            formattedCode = formattedCode + c.ToString("X1");
+            formattedCode = formattedCode + firstDigit.ToString("X1");
 
-            ushort a1 = (ushort)((code & 0x0F00) >> 8);
-            formattedCode = formattedCode + a1.ToString("X1");
+            ushort secondDigit = (ushort)((code & 0x0F00) >> 8);
+            formattedCode = formattedCode + secondDigit.ToString("X1");
 
-            ushort a2 = (ushort)((code & 0x00F0) >> 4);
-            formattedCode = formattedCode + a2.ToString("X1");
+            ushort digit = (ushort)((code & 0x00F0) >> 4);
+            formattedCode = formattedCode + digit.ToString("X1");
 
-            // a2 is reused for the last four bits. The previous digit has already been appended by
+            // digit is reused for the last four bits. The previous digit has already been appended by
             // this point, so overwriting the variable changes nothing already written.
-            a2 = (ushort)(code & 0x000f);
-            formattedCode = formattedCode + a2.ToString("X1");
+            digit = (ushort)(code & 0x000f);
+            formattedCode = formattedCode + digit.ToString("X1");
 
             return formattedCode;
         }
