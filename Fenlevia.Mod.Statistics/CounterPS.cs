@@ -242,4 +242,4 @@ namespace Fenlevia.Mod.Statistics
 			}
 		}
 	} //class CounterPS
-} // namespace Mp.Mod.Statistics
+} // namespace Fenlevia.Mod.Statistics

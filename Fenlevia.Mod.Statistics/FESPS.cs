@@ -175,4 +175,4 @@ namespace Fenlevia.Mod.Statistics
           dlg.Dispose();
       }
    } // class FESPS
-} // namespace Mp.Mod.Statistics
+} // namespace Fenlevia.Mod.Statistics
